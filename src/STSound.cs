@@ -117,12 +117,12 @@ public class STSound : MonoBehaviour
     }
     /// <summary>
     /// The upper bound of Random.Range is exclusive for ints, so rd lies in 0..3. The pitch and
-    /// volume parameters are accepted but fixed values of 1 are passed on instead.
+    /// volume ranges are passed on to PlayList_Ricocht.
     /// </summary>
     public void PlayList_Ricocht__random(float time = -1, float pit_start = 1, float pit_end = 1, float volum_start = 1, float volum_end = 1)
     {
         int rd = Random.Range(0, Ricocht_legnth);
-        PlayList_Ricocht(rd, time, 1, 1, 1, 1);
+        PlayList_Ricocht(rd, time, pit_start, pit_end, volum_start, volum_end);
 
     }
     #endregion
@@ -178,13 +178,13 @@ public class STSound : MonoBehaviour
 
     }
     /// <summary>
-    /// rd lies in 0..3 because the int upper bound is exclusive. The pitch and volume parameters
-    /// are ignored, and 1 is passed on instead.
+    /// rd lies in 0..3 because the int upper bound is exclusive. The pitch and volume ranges are
+    /// passed on to PlayList_Soldead.
     /// </summary>
     public void PlayList_Soldead__random(float time = -1, float pit_start = 1, float pit_end = 1, float volum_start = 1, float volum_end = 1)
     {
         int rd = Random.Range(0, Soldead_legnth);
-        PlayList_Soldead(rd, time, 1, 1, 1, 1);
+        PlayList_Soldead(rd, time, pit_start, pit_end, volum_start, volum_end);
 
     }
     #endregion
