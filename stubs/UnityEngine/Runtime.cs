@@ -15,7 +15,7 @@ namespace UnityEngine
         // The upper bound is left out.
         public static int Range(int min, int max)
         {
-            return min < max ? generator.Next(min, max) : min;
+            return generator.Next(min, max);
         }
 
         // Both ends are in.
