@@ -1,6 +1,5 @@
 using UnityEngine;
 
-#pragma warning disable
 /// <summary>
 /// Spins this object about its Y axis while keeping a fixed 14 degree tilt on X.
 /// </summary>
