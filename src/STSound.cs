@@ -61,11 +61,11 @@ public class STSound : MonoBehaviour
 
     /// <summary>
     /// Array slots stay null until that index is first played, then keep the loaded clip. Its
-    /// length must match Ricocht_legnth and the count of names below.
+    /// length must match Ricocht_length and the count of names below.
     /// </summary>
     AudioClip[] Ricocht_;
     float Ricocht_time;
-    int Ricocht_legnth = 4;
+    int Ricocht_length = 4;
     string[] Ricocht_childrennames=new string[]{
             "Ricocht/Ricocht1",
 "Ricocht/Ricocht2",
@@ -76,7 +76,7 @@ public class STSound : MonoBehaviour
 
 
     /// <summary>
-    /// The index must lie in 0..Ricocht_legnth-1, or the array accesses throw. Passing pit_start =
+    /// The index must lie in 0..Ricocht_length-1, or the array accesses throw. Passing pit_start =
     /// -1 selects plain playback at pitch 1 and volume 1, ignoring the other ranges. The time
     /// argument is the minimum gap in seconds between plays of any clip in this group.
     /// </summary>
@@ -84,7 +84,7 @@ public class STSound : MonoBehaviour
     {
         if (Ricocht_ == null)
         {
-            Ricocht_ = new AudioClip[Ricocht_legnth];
+            Ricocht_ = new AudioClip[Ricocht_length];
         }
         // The clip is loaded before the throttle check, so a call that is throttled still loads
         // and caches it.
@@ -121,7 +121,7 @@ public class STSound : MonoBehaviour
     /// </summary>
     public void PlayList_Ricocht__random(float time = -1, float pit_start = 1, float pit_end = 1, float volum_start = 1, float volum_end = 1)
     {
-        int rd = Random.Range(0, Ricocht_legnth);
+        int rd = Random.Range(0, Ricocht_length);
         PlayList_Ricocht(rd, time, pit_start, pit_end, volum_start, volum_end);
 
     }
@@ -134,7 +134,7 @@ public class STSound : MonoBehaviour
     /// </summary>
     AudioClip[] Soldead_;
     float Soldead_time;
-    int Soldead_legnth = 4;
+    int Soldead_length = 4;
     string[] Soldead_childrennames = new string[]{
             
 "Soldead/Soldead1",
@@ -144,14 +144,14 @@ public class STSound : MonoBehaviour
     };
 
     /// <summary>
-    /// The index must lie in 0..Soldead_legnth-1. Passing pit_start = -1 selects plain playback.
+    /// The index must lie in 0..Soldead_length-1. Passing pit_start = -1 selects plain playback.
     /// The time argument is the minimum gap in seconds within this group.
     /// </summary>
     public void PlayList_Soldead(int index, float time = -1,float pit_start=1,float pit_end=1 ,float volum_start=1 ,float volum_end=1) // yeu cau khong duoc phat lien tuc = 1s
     {
         if (Soldead_ == null)
         {
-            Soldead_ = new AudioClip[Soldead_legnth];
+            Soldead_ = new AudioClip[Soldead_length];
         }
         if (Soldead_[index] == null)
         {
@@ -183,7 +183,7 @@ public class STSound : MonoBehaviour
     /// </summary>
     public void PlayList_Soldead__random(float time = -1, float pit_start = 1, float pit_end = 1, float volum_start = 1, float volum_end = 1)
     {
-        int rd = Random.Range(0, Soldead_legnth);
+        int rd = Random.Range(0, Soldead_length);
         PlayList_Soldead(rd, time, pit_start, pit_end, volum_start, volum_end);
 
     }
