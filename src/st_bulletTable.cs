@@ -34,8 +34,8 @@ public class st_bulletTable
 
 		/// <summary>
 		/// Calling this again on a loaded table throws, because Dictionary.Add rejects existing
-		/// keys. Rows 4-7 mirror 0-3 at id+4 with is_mine 0; for example, e_canon 6 mirrors canon
-		/// 2.
+		/// keys. Rows 4-7 mirror 0-3 at id+4 with is_mine 0 and no fx_start or fx_end_near sound;
+		/// for example, e_canon 6 mirrors canon 2.
 		/// </summary>
 		public void load()
 		{
@@ -59,9 +59,7 @@ public class st_bulletTable
 			btt.fx_end_far = "null";
 			btt.fx_end_near = "null";
 			btt.fx_hit_me = "Ricocht";
-			// The key repeats btt.id; keep them equal, or lookups and the row's own id will
-			// disagree.
-			VALUE.Add(0,btt);
+			VALUE.Add(btt.id,btt);
 			btt = new st_bullet();
 			btt.id = 1;
 			btt.name = "double";
@@ -79,7 +77,7 @@ public class st_bulletTable
 			btt.fx_end_far = "null";
 			btt.fx_end_near = "null";
 			btt.fx_hit_me = "Ricocht";
-			VALUE.Add(1,btt);
+			VALUE.Add(btt.id,btt);
 			btt = new st_bullet();
 			btt.id = 2;
 			btt.name = "canon";
@@ -97,7 +95,7 @@ public class st_bulletTable
 			btt.fx_end_far = "ExMuffle";
 			btt.fx_end_near = "CanonClose";
 			btt.fx_hit_me = "ExHit";
-			VALUE.Add(2,btt);
+			VALUE.Add(btt.id,btt);
 			btt = new st_bullet();
 			btt.id = 3;
 			btt.name = "rocket";
@@ -115,7 +113,7 @@ public class st_bulletTable
 			btt.fx_end_far = "ExMuffle";
 			btt.fx_end_near = "CanonClose";
 			btt.fx_hit_me = "ExHit";
-			VALUE.Add(3,btt);
+			VALUE.Add(btt.id,btt);
 			btt = new st_bullet();
 			btt.id = 4;
 			btt.name = "e_normal";
@@ -133,7 +131,7 @@ public class st_bulletTable
 			btt.fx_end_far = "null";
 			btt.fx_end_near = "null";
 			btt.fx_hit_me = "Ricocht";
-			VALUE.Add(4,btt);
+			VALUE.Add(btt.id,btt);
 			btt = new st_bullet();
 			btt.id = 5;
 			btt.name = "e_double";
@@ -151,7 +149,7 @@ public class st_bulletTable
 			btt.fx_end_far = "null";
 			btt.fx_end_near = "null";
 			btt.fx_hit_me = "Ricocht";
-			VALUE.Add(5,btt);
+			VALUE.Add(btt.id,btt);
 			btt = new st_bullet();
 			btt.id = 6;
 			btt.name = "e_canon";
@@ -169,7 +167,7 @@ public class st_bulletTable
 			btt.fx_end_far = "ExMuffle";
 			btt.fx_end_near = "null";
 			btt.fx_hit_me = "ExHit";
-			VALUE.Add(6,btt);
+			VALUE.Add(btt.id,btt);
 			btt = new st_bullet();
 			btt.id = 7;
 			btt.name = "e_rocket";
@@ -187,7 +185,7 @@ public class st_bulletTable
 			btt.fx_end_far = "ExMuffle";
 			btt.fx_end_near = "null";
 			btt.fx_hit_me = "ExHit";
-			VALUE.Add(7,btt);
+			VALUE.Add(btt.id,btt);
 		}
 		
 		public static st_bullet getst_bulletByID(int id)

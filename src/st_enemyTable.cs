@@ -51,7 +51,7 @@ public class st_enemyTable
 				ett.fx_dead_near = "Soldead";
 				ett.fx_dead_far = "Soldead";
 				ett.fx_apear = "null";
-				VALUE.Add(0,ett);
+				VALUE.Add(ett.id,ett);
 				ett = new st_enemy();
 				ett.id = 1;
 				ett.name = "tank";
@@ -66,7 +66,7 @@ public class st_enemyTable
 				ett.fx_dead_near = "ExClose";
 				ett.fx_dead_far = "ExFar";
 				ett.fx_apear = "Tank";
-				VALUE.Add(1,ett);
+				VALUE.Add(ett.id,ett);
 				ett = new st_enemy();
 				ett.id = 2;
 				ett.name = "apc";
@@ -82,7 +82,7 @@ public class st_enemyTable
 				ett.fx_dead_near = "ExClose";
 				ett.fx_dead_far = "ExFar";
 				ett.fx_apear = "Truck";	
-				VALUE.Add(2,ett);
+				VALUE.Add(ett.id,ett);
 				ett = new st_enemy();
 				ett.id = 3;
 				ett.name = "helicopter";
@@ -97,7 +97,7 @@ public class st_enemyTable
 				ett.fx_dead_near = "ExClose";
 				ett.fx_dead_far = "ExFar";
 				ett.fx_apear = "Cobra";	
-				VALUE.Add(3,ett);
+				VALUE.Add(ett.id,ett);
 				ett = new st_enemy();
 				ett.id = 4;
 				ett.name = "plane";
@@ -112,7 +112,7 @@ public class st_enemyTable
 				ett.fx_dead_near = "ExClose";
 				ett.fx_dead_far = "ExFar";
 				ett.fx_apear = "Jet";
-				VALUE.Add(4,ett);
+				VALUE.Add(ett.id,ett);
 				ett = new st_enemy();
 				ett.id = 5;
 				ett.name = "B52";
@@ -127,7 +127,7 @@ public class st_enemyTable
 				ett.fx_dead_near = "ExClose";
 				ett.fx_dead_far = "ExFar";
 				ett.fx_apear = "C130";
-				VALUE.Add(5,ett);
+				VALUE.Add(ett.id,ett);
 		}
 		
 		public static st_enemy getst_enemyByID(int id)
